@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class Floor44 : MonoBehaviour {
+
+	void Start () {
+	
+	}
+	
+	void Update () {
+		if (btn_Start.isStart) {
+			// Wraps from 8 behind the camera to 8 ahead, 0.535 below; motion stops whenever
+			// isStart is false.
+			if(this.transform.position.x > GameObject.Find("Main Camera").transform.position.x - 8f){
+				this.transform.position += new Vector3(-0.03f, 0f, 0f);
+			}else if (this.transform.position.x <= GameObject.Find("Main Camera").transform.position.x - 8f){
+				this.transform.position = new Vector3(GameObject.Find("Main Camera").transform.position.x + 8f,GameObject.Find("Main Camera").transform.position.y-0.535f,-1f); 
+			}
+		}
+	}
+}
