@@ -20,14 +20,12 @@ public class Bong : MonoBehaviour {
 			return;
 		}
 		
-		// Hero 4 has no branch here; Bong2 follows it instead. Any other value leaves the shadow
-		// unchanged.
+		// Hero 6, the robot, has no branch here; Bong2 follows it instead. Any other value leaves
+		// the shadow unchanged.
 		if(HomDo.CurrentHero == 1)
 		{
-			// Only hero 1 is looked up without "(Clone)". If no object has that name, Find returns
-			// null and this line throws.
-			transform.position = new Vector3(GameObject.Find("Character1").transform.position.x,
-			                                 GameObject.Find("Character1").transform.position.y-0.35f, 
+			transform.position = new Vector3(GameObject.Find("Character1(Clone)").transform.position.x,
+			                                 GameObject.Find("Character1(Clone)").transform.position.y-0.35f, 
 			                                 1);
 			// Hidden only while both flags are true and shown only while both are false. With
 			// mixed flags the previous alpha stays.
@@ -68,7 +66,7 @@ public class Bong : MonoBehaviour {
 				gameObject.GetComponent<SpriteRenderer>().color = new Color(1f,1f,1f,1f);
 			}
 		}
-		else if(HomDo.CurrentHero == 5)
+		else if(HomDo.CurrentHero == 4)
 		{
 			transform.position = new Vector3(GameObject.Find("Character4(Clone)").transform.position.x,
 			                                 GameObject.Find("Character4(Clone)").transform.position.y-0.35f, 
@@ -82,7 +80,7 @@ public class Bong : MonoBehaviour {
 				gameObject.GetComponent<SpriteRenderer>().color = new Color(1f,1f,1f,1f);
 			}
 		}
-		else if(HomDo.CurrentHero == 6)
+		else if(HomDo.CurrentHero == 5)
 		{
 			transform.position = new Vector3(GameObject.Find("Character5(Clone)").transform.position.x,
 			                                 GameObject.Find("Character5(Clone)").transform.position.y-0.35f, 

@@ -19,9 +19,9 @@ public class Bong2 : MonoBehaviour {
 		}
 		
 		// For every other hero this object is never moved or recoloured.
-		if(HomDo.CurrentHero == 4)
+		if(HomDo.CurrentHero == 6)
 		{
-			// Runs every frame while hero 4 is chosen, so bong1 stays hidden.
+			// Runs every frame while hero 6 is chosen, so bong1 stays hidden.
 			GameObject.Find("bong1").GetComponent<SpriteRenderer>().color = new Color(1f,1f,1f,0f);
 			// The robot needs a larger offset: 0.2 left and 1 down.
 			transform.position = new Vector3(GameObject.Find("Robot(Clone)").transform.position.x-0.2f,

@@ -29,9 +29,7 @@ public class btn_Shot : MonoBehaviour {
 			{
 				if(HomDo.CurrentHero == 1)
 				{
-					// For hero 1 the keyboard path looks up "Character1", while the tap path uses
-					// "Character1(Clone)".
-					Instantiate(danthuong,new Vector3(GameObject.Find("Character1").transform.position.x+0.7f,GameObject.Find("Character1").transform.position.y-0.07f,-2),Quaternion.identity);
+					Instantiate(danthuong,new Vector3(GameObject.Find("Character1(Clone)").transform.position.x+0.7f,GameObject.Find("Character1(Clone)").transform.position.y-0.07f,-2),Quaternion.identity);
 				}
 				if(HomDo.CurrentHero == 2)
 				{
