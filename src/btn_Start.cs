@@ -31,6 +31,7 @@ public class btn_Start : MonoBehaviour {
 		demsoman = -1;
 		isAdd = false;
 		intCharacter = 1;
+		HomDo.CurrentHero = 1;
 		TotalTime = 0;
 		score = 0;
 		HScore = 0;
