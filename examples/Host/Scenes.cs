@@ -194,7 +194,7 @@ namespace Host
 			return go;
 		}
 
-		/// <summary>A tappable child of a prefab, copied with it.</summary>
+		/// <summary>A child of a prefab, copied with it; its collider lets the buttons among them take taps.</summary>
 		static GameObject Child (GameObject parent, string name)
 		{
 			GameObject go = Prefab (name);

@@ -170,8 +170,7 @@ namespace UnityEngine
 					continue;
 				Component copy = (Component)Activator.CreateInstance (c.GetType ());
 				foreach (FieldInfo f in c.GetType ().GetFields (BindingFlags.Public | BindingFlags.Instance))
-					if (!f.IsInitOnly)
-						f.SetValue (copy, f.GetValue (c));
+					f.SetValue (copy, f.GetValue (c));
 				go.Attach (copy);
 			}
 			foreach (Transform child in source.transform.children)
