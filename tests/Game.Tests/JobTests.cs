@@ -33,9 +33,10 @@ namespace Game.Tests
 		public void Start_ClosesTheWallsThenOpensInfo_WithTheRunReset ()
 		{
 			ToMap ();
+			Crate (3);
 			Do ("wait 1", "key Escape", "wait 0.1");
 			Assert.Equal ("Menu", Engine.scene);
-			Assert.Equal (new[] { 0, 0, 4, -1 }, new[] { btn_Start.score, btn_Start.HScore, btn_Start.hearth, btn_Start.demsoman });
+			Assert.Equal (new[] { 0, 0, 4, -1, 1, 1 }, new[] { btn_Start.score, btn_Start.HScore, btn_Start.hearth, btn_Start.demsoman, btn_Start.intCharacter, HomDo.CurrentHero });
 			Assert.Equal (0f, btn_Start.MapSpeed);
 			Do ("click btn_Start");
 			foreach (string wall in new[] { "Wall1(Clone)", "Wall2(Clone)" }) {
@@ -252,7 +253,8 @@ namespace Game.Tests
 		public void Death_ByPitOrBatFloor_EndsTheRun ()
 		{
 			ToMap ();
-			Do ("touch Character1(Clone) FloorDie", "wait 0.05");
+			Crate (2);
+			Do ("touch Character2(Clone) FloorDie", "wait 0.05");
 			Assert.True (Find ("FloorDie").GetComponent<AudioSource> ().isPlaying);
 			Assert.False (btn_Start.isStart);
 			Assert.NotNull (Find ("KhungLose(Clone)"));
