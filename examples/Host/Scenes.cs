@@ -160,7 +160,7 @@ namespace Host
 
 		static void Common ()
 		{
-			GameObject camera = Make ("Main Camera", 0f, 0f);
+			GameObject camera = new GameObject ("Main Camera");
 			camera.tag = "MainCamera";
 			camera.transform.position = new Vector3 (0f, 0f, -10f);
 			camera.AddComponent<Camera> ();

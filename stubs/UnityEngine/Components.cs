@@ -13,9 +13,11 @@ namespace UnityEngine
 		/// <summary>The first scene camera whose object is tagged MainCamera.</summary>
 		public static Camera main {
 			get {
-				foreach (GameObject go in Engine.objects)
-					if (go.tag == "MainCamera" && go.GetComponent<Camera> () != null)
-						return go.GetComponent<Camera> ();
+				foreach (GameObject go in Engine.objects) {
+					Camera camera = go.GetComponent<Camera> ();
+					if (go.tag == "MainCamera" && camera != null)
+						return camera;
+				}
 				return null;
 			}
 		}
