@@ -42,12 +42,12 @@ public class SpawnChar : MonoBehaviour {
 						Destroy(GameObject.Find("iconSung6(Clone)"));
    				// The hero spawns 2 behind the camera x at camera height; z is 0.
    				Instantiate(char1,new Vector3(GameObject.Find("Main Camera").transform.position.x-2f,GameObject.Find("Main Camera").transform.position.y,0),Quaternion.identity );
-				Instantiate(icon1,new Vector3(GameObject.Find("UI Root").transform.position.x,GameObject.Find("UI Root").transform.position.y+0.85f,0),Quaternion.identity );
-				// Found by clone name, so the prefab must be named iconSung1 for reparenting to
-				// work.
-				GameObject.Find("iconSung1(Clone)").transform.parent = GameObject.Find("UI Root").transform;	
+				GameObject icon = (GameObject)Instantiate(icon1,new Vector3(GameObject.Find("UI Root").transform.position.x,GameObject.Find("UI Root").transform.position.y+0.85f,0),Quaternion.identity );
+				// The new clone is reparented through the reference Instantiate returns: an old
+				// iconSung1(Clone) destroyed above is still found by name until the frame ends.
+				icon.transform.parent = GameObject.Find("UI Root").transform;	
 				// Reparenting under UI Root changes scale, so the local scale is set back to 1.
-				GameObject.Find("iconSung1(Clone)").transform.localScale =new Vector3(1f,1f,1f);
+				icon.transform.localScale =new Vector3(1f,1f,1f);
 				isCreate = true;
 			}else if (btn_Start.intCharacter == 2)
 				{
@@ -61,15 +61,13 @@ public class SpawnChar : MonoBehaviour {
 						Destroy(GameObject.Find("iconSung5(Clone)"));
 						Destroy(GameObject.Find("iconSung6(Clone)"));
    					Instantiate(char2,new Vector3(GameObject.Find("Main Camera").transform.position.x-2f,GameObject.Find("Main Camera").transform.position.y,0),Quaternion.identity );
-				Instantiate(icon2,new Vector3(GameObject.Find("UI Root").transform.position.x,GameObject.Find("UI Root").transform.position.y+0.85f,0),Quaternion.identity );
-				// Relies on the icon2 prefab being named iconSung2.
-				GameObject.Find("iconSung2(Clone)").transform.parent =GameObject.Find("UI Root").transform;	
-				GameObject.Find("iconSung2(Clone)").transform.localScale =new Vector3(1f,1f,1f);
+				GameObject icon = (GameObject)Instantiate(icon2,new Vector3(GameObject.Find("UI Root").transform.position.x,GameObject.Find("UI Root").transform.position.y+0.85f,0),Quaternion.identity );
+				icon.transform.parent =GameObject.Find("UI Root").transform;	
+				icon.transform.localScale =new Vector3(1f,1f,1f);
 				isCreate = true;
 				}else if (btn_Start.intCharacter == 3)
 					{
-						// Same sequence for hero 3; the icon lookup needs the clone name
-						// iconSung3.
+						// Same sequence for hero 3.
 						Destroy(GameObject.Find("Character3(Clone)"));
 						Destroy(GameObject.Find("iconSung1(Clone)"));
 						Destroy(GameObject.Find("iconSung2(Clone)"));
@@ -78,14 +76,13 @@ public class SpawnChar : MonoBehaviour {
 						Destroy(GameObject.Find("iconSung5(Clone)"));
 						Destroy(GameObject.Find("iconSung6(Clone)"));
    					Instantiate(char3,new Vector3(GameObject.Find("Main Camera").transform.position.x-2f,GameObject.Find("Main Camera").transform.position.y,0),Quaternion.identity );
-				Instantiate(icon3,new Vector3(GameObject.Find("UI Root").transform.position.x,GameObject.Find("UI Root").transform.position.y+0.85f,0),Quaternion.identity );
-				GameObject.Find("iconSung3(Clone)").transform.parent =GameObject.Find("UI Root").transform;	
-				GameObject.Find("iconSung3(Clone)").transform.localScale =new Vector3(1f,1f,1f);
+				GameObject icon = (GameObject)Instantiate(icon3,new Vector3(GameObject.Find("UI Root").transform.position.x,GameObject.Find("UI Root").transform.position.y+0.85f,0),Quaternion.identity );
+				icon.transform.parent =GameObject.Find("UI Root").transform;	
+				icon.transform.localScale =new Vector3(1f,1f,1f);
 				isCreate = true;
 					}else if (btn_Start.intCharacter == 4)
 						{
-							// Same sequence for hero 4; the icon lookup needs the clone name
-							// iconSung4.
+							// Same sequence for hero 4.
 							Destroy(GameObject.Find("Character4(Clone)"));
 							Destroy(GameObject.Find("iconSung1(Clone)"));
 							Destroy(GameObject.Find("iconSung2(Clone)"));
@@ -94,14 +91,13 @@ public class SpawnChar : MonoBehaviour {
 							Destroy(GameObject.Find("iconSung5(Clone)"));
 							Destroy(GameObject.Find("iconSung6(Clone)"));
    						Instantiate(char4,new Vector3(GameObject.Find("Main Camera").transform.position.x-2f,GameObject.Find("Main Camera").transform.position.y,0),Quaternion.identity );
- 						Instantiate(icon4,new Vector3(GameObject.Find("UI Root").transform.position.x,GameObject.Find("UI Root").transform.position.y+0.85f,0),Quaternion.identity );
-					GameObject.Find("iconSung4(Clone)").transform.parent =GameObject.Find("UI Root").transform;	
-					GameObject.Find("iconSung4(Clone)").transform.localScale =new Vector3(1f,1f,1f);
+ 						GameObject icon = (GameObject)Instantiate(icon4,new Vector3(GameObject.Find("UI Root").transform.position.x,GameObject.Find("UI Root").transform.position.y+0.85f,0),Quaternion.identity );
+					icon.transform.parent =GameObject.Find("UI Root").transform;	
+					icon.transform.localScale =new Vector3(1f,1f,1f);
 					isCreate = true;
 						}else if (btn_Start.intCharacter == 5)
 							{
-								// Same sequence for hero 5; the icon lookup needs the clone name
-								// iconSung5.
+								// Same sequence for hero 5.
 								Destroy(GameObject.Find("Character5(Clone)"));
 								Destroy(GameObject.Find("iconSung1(Clone)"));
 								Destroy(GameObject.Find("iconSung2(Clone)"));
@@ -110,9 +106,9 @@ public class SpawnChar : MonoBehaviour {
 								Destroy(GameObject.Find("iconSung5(Clone)"));
 								Destroy(GameObject.Find("iconSung6(Clone)"));
    							Instantiate(char5,new Vector3(GameObject.Find("Main Camera").transform.position.x-2f,GameObject.Find("Main Camera").transform.position.y,0),Quaternion.identity );
-				Instantiate(icon5,new Vector3(GameObject.Find("UI Root").transform.position.x,GameObject.Find("UI Root").transform.position.y+0.85f,0),Quaternion.identity );
-				GameObject.Find("iconSung5(Clone)").transform.parent =GameObject.Find("UI Root").transform;	
-				GameObject.Find("iconSung5(Clone)").transform.localScale =new Vector3(1f,1f,1f);
+				GameObject icon = (GameObject)Instantiate(icon5,new Vector3(GameObject.Find("UI Root").transform.position.x,GameObject.Find("UI Root").transform.position.y+0.85f,0),Quaternion.identity );
+				icon.transform.parent =GameObject.Find("UI Root").transform;	
+				icon.transform.localScale =new Vector3(1f,1f,1f);
 				isCreate = true;
 							}else if (btn_Start.intCharacter == 6)
 								{
@@ -126,10 +122,9 @@ public class SpawnChar : MonoBehaviour {
 									Destroy(GameObject.Find("iconSung5(Clone)"));
 									Destroy(GameObject.Find("iconSung6(Clone)"));
    									Instantiate(char6,new Vector3(GameObject.Find("Main Camera").transform.position.x-2f,GameObject.Find("Main Camera").transform.position.y,0),Quaternion.identity );
-				Instantiate(icon6,new Vector3(GameObject.Find("UI Root").transform.position.x,GameObject.Find("UI Root").transform.position.y+0.85f,0),Quaternion.identity );
-				// Relies on the icon6 prefab being named iconSung6.
-				GameObject.Find("iconSung6(Clone)").transform.parent =GameObject.Find("UI Root").transform;	
-				GameObject.Find("iconSung6(Clone)").transform.localScale =new Vector3(1f,1f,1f);
+				GameObject icon = (GameObject)Instantiate(icon6,new Vector3(GameObject.Find("UI Root").transform.position.x,GameObject.Find("UI Root").transform.position.y+0.85f,0),Quaternion.identity );
+				icon.transform.parent =GameObject.Find("UI Root").transform;	
+				icon.transform.localScale =new Vector3(1f,1f,1f);
 				isCreate = true;
 								}
 		}

@@ -59,11 +59,13 @@ public class Trap : MonoBehaviour {
 			gameObject.GetComponent<SpriteRenderer>().color = new Color(1,1,1,0);
 			gameObject.GetComponent<Collider2D>().isTrigger = true;
 			GetComponent<Rigidbody2D>().gravityScale = 0;
-			if(!isDamage)
+			// Smashing a trap hurts no one: the jump input is cleared once per trap, as when the
+			// robot kills a zombie.
+			if(!isCreate)
 			{
 				btn_Nhay.isClick = false;
 				btn_Nhay.isJump = false;
-				isDamage = true;
+				isCreate = true;
 			}
 		}
 	}
