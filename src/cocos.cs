@@ -221,8 +221,8 @@ public class DanLua : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// The flame follows hero 5's height while that hero is active. It is dropped as soon as
-		// another hero takes over.
-		if (HomDo.CurrentHero == 5) {
+		// another hero takes over or hero 5 is gone.
+		if (HomDo.CurrentHero == 5 && GameObject.Find ("Character5(Clone)") != null) {
 			transform.position = new Vector3 (transform.position.x, GameObject.Find ("Character5(Clone)").transform.position.y, -2);
 		} else {
 			Destroy(this.gameObject);

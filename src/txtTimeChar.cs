@@ -34,13 +34,13 @@ public class txtTimeChar : MonoBehaviour {
 
 		} else if (btn_Start.TimeChar2 <= 0 || btn_Start.TimeChar3 <= 0 || btn_Start.TimeChar4 <= 0 || btn_Start.TimeChar5 <= 0 || btn_Start.TimeChar6 <= 0) {
 
-			// Reached only when intCharacter is not 2 to 6 and some counter is zero or below; all
-			// five icons are then removed.
-			Destroy(GameObject.Find("iconSung2(Clone)"));
-			Destroy(GameObject.Find("iconSung3(Clone)"));
-			Destroy(GameObject.Find("iconSung4(Clone)"));
-			Destroy(GameObject.Find("iconSung5(Clone)"));
-			Destroy(GameObject.Find("iconSung6(Clone)"));
+			// Reached only when intCharacter is not 2 to 6 and some counter is zero or below; the
+			// icons whose counters ran out are then removed.
+			if (btn_Start.TimeChar2 <= 0) Destroy(GameObject.Find("iconSung2(Clone)"));
+			if (btn_Start.TimeChar3 <= 0) Destroy(GameObject.Find("iconSung3(Clone)"));
+			if (btn_Start.TimeChar4 <= 0) Destroy(GameObject.Find("iconSung4(Clone)"));
+			if (btn_Start.TimeChar5 <= 0) Destroy(GameObject.Find("iconSung5(Clone)"));
+			if (btn_Start.TimeChar6 <= 0) Destroy(GameObject.Find("iconSung6(Clone)"));
 
 		}
 
